@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace MVVMDialogWithReturnProperty
+{
+  /// <summary>
+  /// The App.xaml class
+  /// </summary>
+  public partial class App : Application
+  {
+  }
+}
