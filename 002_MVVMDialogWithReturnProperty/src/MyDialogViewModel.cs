@@ -1,7 +1,7 @@
 using System.Linq;
 using GalaSoft.MvvmLight;
 using System.Windows.Input;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 
 namespace MVVMDialogWithReturnProperty
